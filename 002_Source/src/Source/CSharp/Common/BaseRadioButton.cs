@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+
+namespace Custom.FPManager.Multilang
+{
+    public class BaseRadioButton : RadioButton, ITranslatable
+    {
+        private bool translatable = true;
+
+        #region properties
+
+        public bool Translatable
+        {
+            get
+            {
+                return translatable;
+            }
+
+            set
+            {
+                translatable = value;
+            }
+        }
+        #endregion
+    }
+}

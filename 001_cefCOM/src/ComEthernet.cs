@@ -242,7 +242,7 @@ namespace Custom.CeFCom
                 if (!endRead)
                     throw new Exception("Error reading port");
             }
-            else if (prot == ProtocolTypeEnum.Zpl)
+            else if (prot == ProtocolTypeEnum.CustomDLL)
             {
                 int aux = 0;
                 int notDataAcumulator = 0;

@@ -55,7 +55,7 @@ namespace Custom.CeFCom
         bool _dtr;
         bool _rts = true;
 
-        private List<string> portNames;
+        protected List<string> portNames;
         private const int MINIMUM_TIMEOUT = 8000;
         private const int READ_TIMEOUT = 500;
         private const int WRITE_TIMEOUT = 500;
@@ -239,7 +239,7 @@ namespace Custom.CeFCom
             }
             try
             {
-                comPort.ReadExisting();
+                comPort.DiscardInBuffer();
                 comPort.Write(msg, 0, msg.Length);
                 result = true;
             }
@@ -339,7 +339,7 @@ namespace Custom.CeFCom
                     throw new Exception("Error reading port");
                 }
             }
-            else if (prot == ProtocolTypeEnum.CMD)
+            else if (prot == ProtocolTypeEnum.CustomDLL)
             {
                 int length = 0;
                 int timeoutCount = 0;

@@ -425,7 +425,7 @@ namespace Custom.CeFCom.PrinterCodePages
 		/// </summary>
 		/// <param name="asciiVal">Ascii character to be converted</param>
 		/// <returns>Unicode  characters converted.</returns>
-		public static Int16 GetIntFromByte(int asciiVal)
+		public static Int16 GetIntFromByte(this int asciiVal)
 			{
 			Int16 retVal = 0;
 			try
@@ -487,5 +487,15 @@ namespace Custom.CeFCom.PrinterCodePages
 		}
 	#endregion
 
+	#region CodesCP852 Class
+	/// <summary>
+	/// Control codes of the printer code page.
+	/// </summary>
+	internal static class CodesCP852
+		{
+		public const Int16 ACK = 0x06;
 
+		public const Int16 ETX = 0x03;
+		}
+	#endregion
 	}

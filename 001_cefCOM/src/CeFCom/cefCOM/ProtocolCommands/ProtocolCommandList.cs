@@ -177,7 +177,7 @@ namespace Custom.CeFCom.ProtocolCommands
 
 			#region Builds External LIST of commands and parameters, from external file if any
 
-			string fileName = string.Format("{0}\\{1}", Directory.GetCurrentDirectory(), COMMANDS_FILE_NAME);
+			string fileName = Path.Combine(Directory.GetCurrentDirectory(), COMMANDS_FILE_NAME);
 			if (File.Exists(fileName))
 				{
 				string[] cmdLines = File.ReadAllLines(fileName);

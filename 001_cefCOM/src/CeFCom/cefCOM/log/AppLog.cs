@@ -32,7 +32,7 @@ namespace Custom.CeFCom.Log
 		static AppLog()
 			{
 			LogLevel = LogLevelEnum.None;
-			LogPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Custom\\CeFCom\\";
+			LogPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Custom", "CeFCom") + Path.DirectorySeparatorChar;
 			}
 
 		#endregion

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using TalbeVex.CeFCom;
 using System.Windows.Forms;
 using System.Timers;
 using System.Configuration;

@@ -12,6 +12,7 @@ using System.Linq;
 using System.Xml.Linq;
 using Custom.FPManager.ComPort;
 using Custom.FPManager.Multilang;
+using Custom.FPManager.MsgBox;
 using Custom.FPManager.Windows;
 
 namespace Custom.FPManager
@@ -43,7 +44,7 @@ namespace Custom.FPManager
         public const Int32 MAX_LOOP_COUNT = 100;
         public const String APP_TITLE = "FP Manager";
         public static bool LOOP_BREAK;
-        public static String CONFIGURATOR_BASE_PATH = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Custom\FPManager\";
+        public static String CONFIGURATOR_BASE_PATH = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Custom", "FPManager") + Path.DirectorySeparatorChar;
 
         #endregion
         #region Methods

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
-using Custom.FPManager.Enums;
+using Custom.CeFCom.Enums;
 
 namespace Custom.FPManager.Log
 {

@@ -5,7 +5,6 @@ using System.IO.Ports;
 using Custom.CeFCom;
 using Custom.CeFCom.Enums;
 using Custom.CeFCom.PrinterCodePages;
-using Custom.CeFCom.BcrCodePages;
 
 namespace Custom.FPManager.ComPort
 {
@@ -17,7 +16,7 @@ namespace Custom.FPManager.ComPort
         class NestedCeFComWrapper
         {
             internal static readonly CeFComWrapper instance = new CeFComWrapper();
-            internal static CeFCom comDll = new CeFCom();
+            internal static Custom.CeFCom.CeFCom comDll = new Custom.CeFCom.CeFCom();
         }
 
         CeFComWrapper()
@@ -47,7 +46,7 @@ namespace Custom.FPManager.ComPort
         {
             int ret = NestedCeFComWrapper.comDll.CEFRead(command, out commandResponse);
 
-            if (Protocol == ProtocolTypeEnum.CEXPROTOCOL)
+            if (Protocol == ProtocolTypeEnum.Custom)
 	        {
                 if (commandResponse.Contains("ERR"))
                 {

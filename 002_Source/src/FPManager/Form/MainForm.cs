@@ -40,6 +40,7 @@ namespace Custom.FPManager {
             LogLevel = Utility.stringToBool( ConfigurationManager.AppSettings[ "LogLevel" ] );
 
             this.Load += this.MainForm_Load;
+            this.FormClosing += this.MainForm_FormClosing;
 
             this.checkBoxFilterByDate.Checked = true;
 
@@ -123,7 +124,7 @@ namespace Custom.FPManager {
             this.SetPortNameValues( this.comboBoxSerial );
             this.comboBoxSerial.SelectedItem = this.com;
 
-            CeFComWrapper.Instance.EncodingType = EncodingTypeEnum.DOS;
+            CeFComWrapper.Instance.EncodingType = EncodingTypeEnum.Standard;
         }
 
         private void buttonSend_Click_1( object sender, EventArgs e ) {

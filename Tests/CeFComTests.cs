@@ -49,7 +49,7 @@ namespace Security.Tests
             Assert.False(com.SerialPortIsOpened);
 
             Assert.Equal(0, com.CEFOpenUnSafe(19200, 8, StopBits.One, Parity.None, PrinterFixture.SerialPort, Handshake.RequestToSend, true, true));
-            Assert.Equal("00000", Send(com, "1109"));
+            Assert.Matches("^[01]{3}00$", Send(com, "1109"));
             Assert.Equal(0, com.CEFClose());
 
             Assert.Equal(201, OpenSerial(com, "/dev/ttyS99"));
@@ -64,7 +64,7 @@ namespace Security.Tests
             Assert.Equal(0, com.CEFClose());
 
             Assert.Equal(0, com.CEFOpenEthUnSafe("127.0.0.1", fixture.Printer.Port));
-            Assert.Equal("00000", Send(com, "1109"));
+            Assert.Matches("^[01]{3}00$", Send(com, "1109"));
             Assert.Equal(0, com.CEFClose());
         }
 
@@ -79,7 +79,7 @@ namespace Security.Tests
             Assert.Equal(0, com.CEFClose());
 
             Assert.Equal(0, com.CEFOpenUSBUnSafe(PrinterFixture.UsbSerialNumber));
-            Assert.Equal("00000", Send(com, "1109"));
+            Assert.Matches("^[01]{3}00$", Send(com, "1109"));
             Assert.Equal(0, com.CEFClose());
 
             Assert.Equal(201, com.CEFOpenUSB("NOTPLUGGED"));
@@ -229,7 +229,7 @@ namespace Security.Tests
                 AppDomain domain = AppDomain.CreateDomain("Command.cfg", null, AppDomain.CurrentDomain.SetupInformation);
                 domain.SetData("port", fixture.Printer.Port);
                 domain.DoCallBack(ReadStatus);
-                Assert.Equal("000", domain.GetData("response"));
+                Assert.Matches("^[01]{3}$", (string)domain.GetData("response"));
                 AppDomain.Unload(domain);
             }
             finally

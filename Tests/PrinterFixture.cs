@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using Custom.FiscalPrinter;
+using Custom.FPManager;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -23,8 +24,13 @@ namespace Security.Tests
 
         public Printer Printer { get; } = new Printer();
 
+        public Ui Ui { get; private set; }
+
         public PrinterFixture()
         {
+            Utility.CONFIGURATOR_BASE_PATH = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(Utility.CONFIGURATOR_BASE_PATH);
+            Ui = new Ui();
             Printer.Start(0);
             Directory.CreateDirectory(Path.GetDirectoryName(UsbLink));
             Link(SerialPort, "tcp:127.0.0.1:" + Printer.Port);

@@ -374,6 +374,7 @@ namespace Security.Tests
                 {
                     Thread.Sleep(20);
                 }
+                Assert.True(ui.Run(() => Field<ProgressBar>(reading[2]).Value) >= 5, "no progress shown");
                 ui.Run(() => Ui.Handle(form, reading[1]));
                 Assert.Equal("Command interrupted.", ui.Message());
             }

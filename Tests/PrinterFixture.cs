@@ -54,7 +54,8 @@ namespace Security.Tests
         {
             foreach (KeyValuePair<string, Process> link in links)
             {
-                link.Value.Kill();
+                Process.Start("kill", link.Value.Id.ToString()).WaitForExit();
+                link.Value.WaitForExit(2000);
                 File.Delete(link.Key);
             }
             Printer.Stop();

@@ -465,10 +465,16 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void Exit_ClosesTheWindow()
+        public void Exit_WhileBridging_ClosesTheWindowAndEndsTheBridge()
         {
+            fixture.Link("/dev/ttyS44", "pty,link=/dev/ttyS45,raw,echo=0");
+            Field<ExternalPortParam>("extParams").setPort("/dev/ttyS44");
+            ui.Run(() => Ui.Handle(form, "buttonStartConn_Click"));
+            ui.Message();
+
             ui.Run(() => Ui.Handle(form, "exitToolStripMenuItem_Click"));
             Assert.True(ui.Run(() => form.IsDisposed));
+            Assert.False(Field<bool>("flagStopThreadIO"));
         }
     }
 }

@@ -441,6 +441,8 @@ namespace Custom.FPManager {
         }
 
         private void MainForm_FormClosing( object sender, FormClosingEventArgs e ) {
+            this.flagStopThreadIO = false;
+
             if ( this.extPort != null ) {
                 this.extPort.Close();
             }

@@ -14,11 +14,6 @@ namespace Custom.FPManager.CommunicationPorts
         private readonly SerialPort port = new SerialPort();
         private int readTimeout;
 
-        public ComPortSerial()
-        {
-            CommPortType = COMMPORTTYPE.SERIAL;
-        }
-
         public override int OpenSerial(string strComPort, int _lBaudRate, int _lParity, int _lbSize, int _bStop, int _lFxControl)
         {
             try
@@ -93,11 +88,6 @@ namespace Custom.FPManager.CommunicationPorts
         public override void SetRTimeout(int iTimeoutRead)
         {
             readTimeout = iTimeoutRead;
-        }
-
-        public override int GetRTimeout()
-        {
-            return readTimeout;
         }
     }
 }

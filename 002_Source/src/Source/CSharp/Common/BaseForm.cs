@@ -31,23 +31,26 @@ namespace Custom.FPManager.Multilang
                     this.Text = title;
                 }
 
+                Dictionary<string, Dictionary<string, string>> textsByType = new Dictionary<string, Dictionary<string, string>>();
                 foreach (string type in CONTROL_TYPES)
                 {
-                    this.Translate(this.Controls, type, Re6Cache.Current.CreateTypeDictionary(mapNode, type, this.Name));
+                    textsByType[type] = Re6Cache.Current.CreateTypeDictionary(mapNode, type, this.Name);
                 }
+                this.Translate(this.Controls, textsByType);
             }
 
             base.OnLoad(e);
         }
 
-        private void Translate(Control.ControlCollection controls, string type, Dictionary<string, string> texts)
+        private void Translate(Control.ControlCollection controls, Dictionary<string, Dictionary<string, string>> textsByType)
         {
             foreach (Control control in controls)
             {
                 ITranslatable translatable = control as ITranslatable;
+                Dictionary<string, string> texts;
                 string text;
 
-                if (translatable != null && translatable.Translatable && control.GetType().Name == type)
+                if (translatable != null && translatable.Translatable && textsByType.TryGetValue(control.GetType().Name, out texts))
                 {
                     if (texts.TryGetValue(control.Name, out text))
                     {
@@ -60,7 +63,7 @@ namespace Custom.FPManager.Multilang
                     }
                 }
 
-                this.Translate(control.Controls, type, texts);
+                this.Translate(control.Controls, textsByType);
             }
         }
 

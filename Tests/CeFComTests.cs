@@ -91,8 +91,8 @@ namespace Security.Tests
         {
             CeFCom com = new CeFCom();
             Assert.Equal(0, com.CEFOpenUSB(PrinterFixture.UsbSerialNumber));
-            Assert.Equal("", Send(com, "6302110" + "5HELLO"));
-            Assert.Equal("1105HELLO", Send(com, "10021"));
+            Assert.Equal("", Send(com, "6302110" + "5HELL€"));
+            Assert.Equal("1105HELL€", Send(com, "10021"));
             Assert.Equal(0, com.CEFClose());
         }
 
@@ -102,9 +102,9 @@ namespace Security.Tests
             fixture.Printer.Protocol = ProtocolTypeEnum.Custom;
             CeFCom com = new CeFCom { CurrentProtocol = ProtocolTypeEnum.Custom };
             Assert.Equal(0, OpenSerial(com));
-            Send(com, "6302210" + "5WORLD");
+            Send(com, "6302210" + "5W€RLD");
             string response = Send(com, "10022");
-            Assert.Equal("1002" + "2105WORLD", response.Substring(3, response.Length - 5));
+            Assert.Equal("1002" + "2105W€RLD", response.Substring(3, response.Length - 5));
 
             com.CharACK = '+';
             com.CharSTX = '[';
@@ -178,17 +178,17 @@ namespace Security.Tests
         [Fact]
         public void Write_EncodesWithTheChosenTable()
         {
-            foreach (var table in new[] { Tuple.Create(EncodingTypeEnum.Standard, (byte)'?', "07"), Tuple.Create(EncodingTypeEnum.EstEurope, (byte)156, "00") })
+            foreach (var table in new[] { Tuple.Create(EncodingTypeEnum.Standard, (byte)'?', (byte)213, "20", "°?€34"), Tuple.Create(EncodingTypeEnum.EstEurope, (byte)156, (byte)170, "70", "°ť€34") })
             {
-                using (HeldListener listener = new HeldListener(new byte[] { 0x06, 0xF8, (byte)'1', (byte)'2', (byte)'3', (byte)'4' }))
+                using (HeldListener listener = new HeldListener(new byte[] { 0x06, 0xF8, table.Item2, table.Item3, (byte)'3', (byte)'4' }))
                 {
                     CeFCom com = new CeFCom { EncodingType = table.Item1 };
                     Assert.Equal(0, com.CEFOpenEthUnSafe("127.0.0.1", listener.Port));
-                    Assert.Equal(0, com.CEFWrite("ť"));
+                    Assert.Equal(0, com.CEFWrite("ť€"));
                     Assert.Equal(0, com.CEFRead("1109", out string response));
                     byte[] frame = listener.Received;
-                    Assert.Equal(new byte[] { 0x02, (byte)'0', (byte)'0', (byte)'0', table.Item2, (byte)table.Item3[0], (byte)table.Item3[1], 0x03 }, frame);
-                    Assert.Equal("°1234", response);
+                    Assert.Equal(new byte[] { 0x02, (byte)'0', (byte)'0', (byte)'0', table.Item2, table.Item3, (byte)table.Item4[0], (byte)table.Item4[1], 0x03 }, frame);
+                    Assert.Equal(table.Item5, response);
                     com.CEFClose();
                 }
             }

@@ -509,7 +509,7 @@ namespace Custom.CeFCom
                         case 0x15: if (this.CharNACK != (Char)0) descResponse.Append(this.CharNACK); break;
                         default:
                             {
-                                descResponse.Append(Convert.ToChar(response[i])); break;
+                                descResponse.Append(Convert.ToChar(CustomEncoding.GetIntFromByte(response[i]))); break;
                             }
                     }
                 }

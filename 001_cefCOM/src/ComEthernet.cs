@@ -200,7 +200,7 @@ namespace Custom.CeFCom
             if (netStream.DataAvailable)
             {
                 // Get acknowledge response
-                short data = CustomEncoding.GetIntFromByte(netStream.ReadByte());
+                short data = (short)netStream.ReadByte();
 
                 responseBuffer.Add(Convert.ToByte(data));
 
@@ -231,7 +231,7 @@ namespace Custom.CeFCom
 
                     if (netStream.DataAvailable)
                     {
-                        short dataResponse = CustomEncoding.GetIntFromByte(netStream.ReadByte());
+                        short dataResponse = (short)netStream.ReadByte();
 
                         responseBuffer.Add(Convert.ToByte(dataResponse));
 
@@ -252,7 +252,7 @@ namespace Custom.CeFCom
                     {
                         if (netStream.DataAvailable)
                         {
-                            short dataResponse = CustomEncoding.GetIntFromByte(netStream.ReadByte());
+                            short dataResponse = (short)netStream.ReadByte();
 
                             aux++;
 
@@ -287,7 +287,7 @@ namespace Custom.CeFCom
                         if (netStream.DataAvailable)
                         {
                             notDataAcumulator = 0;
-                            short dataResponse = CustomEncoding.GetIntFromByte(netStream.ReadByte());
+                            short dataResponse = (short)netStream.ReadByte();
 
                             aux++;
 

@@ -297,7 +297,7 @@ namespace Custom.CeFCom
             if (comPort.BytesToRead > 0)
             {
                 // Check response
-                short ack = comPort.ReadByte().GetIntFromByte();
+                short ack = (short)comPort.ReadByte();
                 buffer.Add(Convert.ToByte(ack));
                 if (ack == CodesCP852.ACK)
                 {
@@ -325,7 +325,7 @@ namespace Custom.CeFCom
 
                     if (comPort.BytesToRead == 0) break;
 
-                    short buffval = comPort.ReadByte().GetIntFromByte();
+                    short buffval = (short)comPort.ReadByte();
                     buffer.Add(Convert.ToByte(buffval));
 
                     if (buffval == CodesCP852.ETX)
@@ -352,7 +352,7 @@ namespace Custom.CeFCom
                         if (comPort.BytesToRead > 0)
                         {
                             timeoutCount = 0;
-                            short buffval = comPort.ReadByte().GetIntFromByte();
+                            short buffval = (short)comPort.ReadByte();
                             length++;
                             buffer.Add(Convert.ToByte(buffval));
                         }
@@ -384,7 +384,7 @@ namespace Custom.CeFCom
                         if (comPort.BytesToRead > 0)
                         {
                             timeoutCount = 0;
-                            short buffval = comPort.ReadByte().GetIntFromByte();
+                            short buffval = (short)comPort.ReadByte();
                             length++;
                             buffer.Add(Convert.ToByte(buffval));
                         }

@@ -402,20 +402,30 @@ namespace Security.Tests
             ui.Run(() => Ui.Handle(form, "buttonStartConn_Click"));
             Assert.Equal("Connection started: the external port is bridged to the printer.", ui.Message());
 
-            using (SerialPort external = new SerialPort("/dev/ttyS43", 9600, Parity.Odd, 7, StopBits.Two) { ReadTimeout = 5000 })
-            {
-                external.Open();
-                byte[] frame = { 0x02, (byte)'0', (byte)'0', (byte)'0', (byte)'1', (byte)'1', (byte)'0', (byte)'9', (byte)'4', (byte)'7', 0x03 };
-                external.Write(frame, 0, frame.Length);
-                byte[] reply = new byte[6];
-                for (int read = 0; read < reply.Length; read += external.Read(reply, read, reply.Length - read)) { }
-                Assert.Equal(0x06, reply[0]);
-                Assert.Equal(string.Join(" ", frame) + " ", ui.Run(() => Field<TextBox>("textBoxCmdIN").Text));
-                Assert.Equal(string.Join(" ", reply) + " ", ui.Run(() => Field<TextBox>("textBoxCmdOUT").Text));
-            }
+            byte[] reply = Bridge("/dev/ttyS43");
+            Assert.Equal(string.Join(" ", StatusFrame) + " ", ui.Run(() => Field<TextBox>("textBoxCmdIN").Text));
+            Assert.Equal(string.Join(" ", reply) + " ", ui.Run(() => Field<TextBox>("textBoxCmdOUT").Text));
 
             Assert.Equal("Connection closed.", Press(form, "buttonStopConn_Click"));
             Assert.True(ui.Run(() => Field<Button>("buttonStartConn").Visible));
+        }
+
+        private static readonly byte[] StatusFrame = { 0x02, (byte)'0', (byte)'0', (byte)'0', (byte)'1', (byte)'1', (byte)'0', (byte)'9', (byte)'4', (byte)'7', 0x03 };
+
+        /// <summary>
+        /// Writes the status frame on the far end of the external port and returns the printer's reply that comes back
+        /// </summary>
+        private static byte[] Bridge(string farEnd)
+        {
+            using (SerialPort external = new SerialPort(farEnd, 9600, Parity.Odd, 7, StopBits.Two) { ReadTimeout = 5000 })
+            {
+                external.Open();
+                external.Write(StatusFrame, 0, StatusFrame.Length);
+                byte[] reply = new byte[6];
+                for (int read = 0; read < reply.Length; read += external.Read(reply, read, reply.Length - read)) { }
+                Assert.Equal(0x06, reply[0]);
+                return reply;
+            }
         }
 
         [Fact]
@@ -428,6 +438,12 @@ namespace Security.Tests
                 Assert.Equal("Error opening the ports: -1, 0", Press(form, "buttonStartConn_Click"));
                 string log = File.ReadAllText(Utility.CONFIGURATOR_BASE_PATH + "FPManager.txt");
                 Assert.Contains("-> Error opening the ports: -1, 0", log);
+
+                fixture.Link("/dev/ttyS46", "pty,link=/dev/ttyS47,raw,echo=0");
+                Field<ExternalPortParam>("extParams").setPort("/dev/ttyS46");
+                Assert.Equal("Connection started: the external port is bridged to the printer.", Press(form, "buttonStartConn_Click"));
+                Bridge("/dev/ttyS47");
+                Assert.Equal("Connection closed.", Press(form, "buttonStopConn_Click"));
             }
             finally
             {

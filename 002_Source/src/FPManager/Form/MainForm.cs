@@ -330,6 +330,10 @@ namespace Custom.FPManager {
                 } else {
                     MBox.ShowD( "FP Manager", Re6Cache.Current.GetTextElement( "errorOpenPort" ) + resultEx.ToString() + ", " + resultIN.ToString(), "", "Ok", Resources.err );
                     AppLog.LogMessageOnFile( Re6Cache.Current.GetTextElement( "errorOpenPort" ) + resultEx.ToString() + ", " + resultIN.ToString() );
+
+                    this.flagStopThreadIO = false;
+                    this.extPort.Close();
+                    this.intPort.Close();
                 }
             }
         }

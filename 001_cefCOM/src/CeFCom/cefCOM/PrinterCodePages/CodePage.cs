@@ -425,7 +425,7 @@ namespace Custom.CeFCom.PrinterCodePages
 		/// </summary>
 		/// <param name="asciiVal">Ascii character to be converted</param>
 		/// <returns>Unicode  characters converted.</returns>
-		public static Int16 GetIntFromByte(this int asciiVal)
+		public static Int16 GetIntFromByte(int asciiVal)
 			{
 			Int16 retVal = 0;
 			try

@@ -304,9 +304,8 @@ namespace Custom.FPManager {
                    Utility.parityToInt( this.rs232Params.Parity ), this.rs232Params.DataBits,
                    Utility.stopBitsToInt( this.rs232Params.StopBits ), Utility.handShakeToInt( this.rs232Params.HandshakeProp ) );
 
-                this.flagStopThreadIO = true;
-
                 if ( resultEx == 0 && resultIN == 0 ) {
+                    this.flagStopThreadIO = true;
                     this.progressBarConnectionOpen.Visible = true;
 
                     this.buttonStartConn.Visible = false;
@@ -331,7 +330,6 @@ namespace Custom.FPManager {
                     MBox.ShowD( "FP Manager", Re6Cache.Current.GetTextElement( "errorOpenPort" ) + resultEx.ToString() + ", " + resultIN.ToString(), "", "Ok", Resources.err );
                     AppLog.LogMessageOnFile( Re6Cache.Current.GetTextElement( "errorOpenPort" ) + resultEx.ToString() + ", " + resultIN.ToString() );
 
-                    this.flagStopThreadIO = false;
                     this.extPort.Close();
                     this.intPort.Close();
                 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.IO.Ports;
 using System.Threading;
 using Custom.CeFCom;
@@ -53,6 +54,10 @@ namespace Security.Tests
             Assert.Equal(0, com.CEFClose());
 
             Assert.Equal(201, OpenSerial(com, "/dev/ttyS99"));
+
+            fixture.Link("/dev/ttyS48", "tcp:127.0.0.1:" + fixture.Printer.Port);   // plugged in after the CeFCom was made
+            Assert.Equal(0, OpenSerial(com, "/dev/ttyS48"));
+            Assert.Equal(0, com.CEFClose());
         }
 
         [Fact]
@@ -171,6 +176,38 @@ namespace Security.Tests
                 Assert.Equal(0, com.CEFOpenEthUnSafe("127.0.0.1", shortReply.Port));
                 Assert.Equal(0, com.CEFWrite("1109"));
                 Assert.Equal(201, com.CEFRead("1109", out string response));
+                com.CEFClose();
+            }
+        }
+
+        [Fact]
+        public void Read_SlowOrBrokenUpReply_IsReadWhole()
+        {
+            // a fiscal closing (2002) may take 20 s, longer than the 8 s minimum
+            using (HeldListener slow = new HeldListener(new byte[] { 0x06 }, 8500))
+            {
+                CeFCom com = new CeFCom();
+                Assert.Equal(0, com.CEFOpenEthUnSafe("127.0.0.1", slow.Port));
+                Assert.Equal("", Send(com, "2002"));
+                com.CEFClose();
+            }
+
+            using (HeldListener slow = new HeldListener(new byte[] { 0x06 }, 8500))
+            {
+                fixture.Link("/dev/ttyS49", "tcp:127.0.0.1:" + slow.Port);
+                CeFCom com = new CeFCom();
+                Assert.Equal(0, com.CEFOpenUnSafe(19200, 7, StopBits.One, Parity.Odd, "/dev/ttyS49", Handshake.None, false, true));
+                Assert.Equal("", Send(com, "2002"));
+                com.CEFClose();
+            }
+
+            // a heading row (1002) ends after 100 ms of silence, not after short gaps that add up to more
+            string row = "1105HELLO".PadRight(36);
+            using (HeldListener gapped = new HeldListener(new[] { (byte)0x06 }.Concat(row.Select(c => (byte)c)).ToArray(), 30))
+            {
+                CeFCom com = new CeFCom();
+                Assert.Equal(0, com.CEFOpenEthUnSafe("127.0.0.1", gapped.Port));
+                Assert.Equal(row, Send(com, "10021"));
                 com.CEFClose();
             }
         }

@@ -7,14 +7,15 @@ using System.Threading;
 namespace Security.Tests
 {
     /// <summary>
-    /// A listener the test holds: it keeps what it receives and answers each frame with the reply given, or never.
+    /// A listener the test holds: it keeps what it receives and answers each frame with the reply given, or never,
+    /// waiting pause ms before each byte of the reply.
     /// </summary>
     public class HeldListener : IDisposable
     {
         private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         private readonly List<byte> received = new List<byte>();
 
-        public HeldListener(byte[] reply)
+        public HeldListener(byte[] reply, int pause = 0)
         {
             listener.Start();
             new Thread(() =>
@@ -23,12 +24,17 @@ namespace Security.Tests
                 {
                     using (TcpClient client = listener.AcceptTcpClient())
                     {
+                        client.NoDelay = true;
                         NetworkStream stream = client.GetStream();
                         int value;
                         while ((value = stream.ReadByte()) >= 0)
                         {
                             lock (received) received.Add((byte)value);
-                            if (value == 0x03 && reply != null) stream.Write(reply, 0, reply.Length);
+                            for (int i = 0; value == 0x03 && reply != null && i < reply.Length; i++)
+                            {
+                                Thread.Sleep(pause);
+                                stream.WriteByte(reply[i]);
+                            }
                         }
                     }
                 }

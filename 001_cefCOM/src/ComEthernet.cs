@@ -186,7 +186,7 @@ namespace Custom.CeFCom
             bool responseOnTimeout = false;
             if (protCommand != null) 
             {
-                timeout = Math.Min(MINIMUM_TIMEOUT, Math.Max(MINIMUM_TIMEOUT, protCommand.Timeout * 1000));
+                timeout = Math.Max(MINIMUM_TIMEOUT, protCommand.Timeout * 1000);
                 responseOnTimeout = protCommand.ResponseOnTimeout;
             }
 
@@ -252,6 +252,7 @@ namespace Custom.CeFCom
                     {
                         if (netStream.DataAvailable)
                         {
+                            notDataAcumulator = 0;
                             short dataResponse = (short)netStream.ReadByte();
 
                             aux++;

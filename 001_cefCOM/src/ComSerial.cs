@@ -168,6 +168,11 @@ namespace Custom.CeFCom
                 comPort.ReadTimeout = READ_TIMEOUT;
                 comPort.WriteTimeout = WRITE_TIMEOUT;
 
+                if (!portNames.Contains(comPort.PortName))
+                {
+                    portNames = new List<string>(SerialPort.GetPortNames());
+                }
+
                 if (string.IsNullOrEmpty(comPort.PortName) || !portNames.Contains(comPort.PortName))
                 {
                     return false;
@@ -280,8 +285,7 @@ namespace Custom.CeFCom
 
             if (protCommand != null)
             {
-                timeout = Math.Min(MINIMUM_TIMEOUT,
-                    Math.Max(MINIMUM_TIMEOUT, protCommand.Timeout * 1000));
+                timeout = Math.Max(MINIMUM_TIMEOUT, protCommand.Timeout * 1000);
 
                 supportsTimeoutAnswer = protCommand.ResponseOnTimeout;
                 int responseLength = protCommand.ResponseLength;

@@ -142,6 +142,9 @@ namespace Security.Tests
             ui.End(work);
             Assert.Equal(9600, Field<SerialPortParams>("rs232Params").BaudRate);
             Assert.Equal("CustomDLL", Utility.getProFromXml());
+
+            Utility.updateParam("19200", "baudRate");
+            Assert.Equal(19200, Utility.readOnXml().BaudRate);
         }
 
         [Fact]
@@ -402,9 +405,17 @@ namespace Security.Tests
             ui.Run(() => Ui.Handle(form, "buttonStartConn_Click"));
             Assert.Equal("Connection started: the external port is bridged to the printer.", ui.Message());
 
-            byte[] reply = Bridge("/dev/ttyS43");
-            Assert.Equal(string.Join(" ", StatusFrame) + " ", ui.Run(() => Field<TextBox>("textBoxCmdIN").Text));
-            Assert.Equal(string.Join(" ", reply) + " ", ui.Run(() => Field<TextBox>("textBoxCmdOUT").Text));
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                byte[] reply = Bridge("/dev/ttyS43");
+                Assert.Equal(string.Join(" ", StatusFrame) + " ", ui.Run(() => Field<TextBox>("textBoxCmdIN").Text));
+                Assert.Equal(string.Join(" ", reply) + " ", ui.Run(() => Field<TextBox>("textBoxCmdOUT").Text));
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
 
             Assert.Equal("Connection closed.", Press(form, "buttonStopConn_Click"));
             Assert.True(ui.Run(() => Field<Button>("buttonStartConn").Visible));

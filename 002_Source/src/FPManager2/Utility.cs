@@ -165,7 +165,7 @@ namespace Custom.FPManager
             XmlDocument doc = new XmlDocument();
             doc.Load(CONFIGURATOR_BASE_PATH + ConfigurationManager.AppSettings["pathXml"]);
             XmlNode nodo = doc.SelectSingleNode("ParamsVals/ParamsVal/" + nodex);
-            nodo.Attributes[0].Value = valx;
+            nodo.InnerText = valx;
             doc.Save(CONFIGURATOR_BASE_PATH + ConfigurationManager.AppSettings["pathXml"]);
         }
 

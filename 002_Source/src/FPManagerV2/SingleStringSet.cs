@@ -30,7 +30,7 @@ namespace Custom.FPManager
             for (int i = 0; i < write.Length; i++)
             {
                 response = response + Utility.sendCommandDirectWD("6302" + (i + 1) + "1" + Utility.fixStringTo2(write[i].Length + "") + write[i], param, port);
-                if (response.ToLower().StartsWith("err"))
+                if (response.ToLower().Contains("err"))
                 {
                     break;
                 }

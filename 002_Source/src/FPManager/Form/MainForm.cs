@@ -350,7 +350,7 @@ namespace Custom.FPManager {
                         AppLog.LogMessageOnFile( "EX Port read: " + bytesExternal.Length + errorCode );
 
                         if ( this.CheckBoxEnableText.Checked ) {
-                            this.writeOnScreen( bytesExternal, 0 );
+                            this.BeginInvoke( (Action)( () => this.writeOnScreen( bytesExternal, 0 ) ) );
                         }
 
                         this.intPort.CleanTx();
@@ -363,7 +363,7 @@ namespace Custom.FPManager {
                         AppLog.LogMessageOnFile( "IN Port read: " + bytesInternal.Length + errorCode );
 
                         if ( this.CheckBoxEnableText.Checked ) {
-                            this.writeOnScreen( bytesInternal, 1 );
+                            this.BeginInvoke( (Action)( () => this.writeOnScreen( bytesInternal, 1 ) ) );
                         }
 
                         this.extPort.CleanTx();

@@ -83,8 +83,12 @@ namespace Custom.FPManager.Multilang
             string path = Path.GetDirectoryName(currentProcess.MainModule.FileName);
             string fileName = "";
 
-            fileName = path + "\\" + String.Format("{0}.re6.{1}.xml", name, "it-IT");
+            fileName = path + "\\" + String.Format("{0}.re6.{1}.xml", name, culture);
 
+            if (!File.Exists(fileName))
+            {
+                fileName = path + "\\" + String.Format("{0}.re6.{1}.xml", name, "it-IT");
+            }
             if (!File.Exists(fileName))
             {
                 fileName = path + "\\" + String.Format("{0}.re6.{1}.xml", name, "sk-SK");
@@ -96,11 +100,6 @@ namespace Custom.FPManager.Multilang
             if (!File.Exists(fileName))
             {
                 fileName = path + "\\" + String.Format("{0}.re6.{1}.xml", name, "en-US");
-            }
-
-            if (!File.Exists(fileName))
-            {
-                fileName = path + "\\" + String.Format("{0}.re6.{1}.xml", name, culture);
             }
 
             // Se non esiste un file di cache e neanche il file di cache di default

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.IO.Ports;
+using System.Linq;
 using System.Threading;
 using Custom.CeFCom;
 using Custom.CeFCom.Enums;

@@ -199,9 +199,7 @@ namespace Custom.CeFCom
 
             msgBuffer = String.Format("{0}{1}{2}{3}{4}{5}", STX, counter, ASCII_ZERO, message, byteSum.ToString().PadLeft(2, '0'), ETX);
 
-            byte[] buffer = CustomEncoding.GetBytesFromString(msgBuffer);
-
-            return buffer;
+            return CustomEncoding.GetBytesFromString(msgBuffer);
         }
 
         #region User methods
@@ -216,9 +214,7 @@ namespace Custom.CeFCom
             System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
             System.Diagnostics.FileVersionInfo fileVersionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(assembly.Location);
 
-            String fileVersion = fileVersionInfo.FileVersion;
-
-            return fileVersion;
+            return fileVersionInfo.FileVersion;
         }
 
         /// <summary>
@@ -239,27 +235,27 @@ namespace Custom.CeFCom
 
             this.OpenBaseOperation();
 
-            var exitValue = 201;
+            var exitValue = (int)ErrorListEnum.OPERATION_NOT_OK;
 
             this.CheckForPortInstance();
 
             if (EthernetPortIsOpened)
             {
-                exitValue = 102;
+                exitValue = (int)ErrorListEnum.ETH_PORT_ALREADY_OPENED;
             }
             else if (USBPortIsOpened)
             {
-                exitValue = 103;
+                exitValue = (int)ErrorListEnum.USB_PORT_ALREADY_OPENED;
             }
             else
             {
                 if (_serialPort.OpenPort(baudRate, dataBits, stopBits, parity, portName, handshake, dtr, rts))
                 {
-                    exitValue = 0;
+                    exitValue = (int)ErrorListEnum.OPERATION_OK;
                 }
                 else
                 {
-                    exitValue = 201;
+                    exitValue = (int)ErrorListEnum.OPERATION_NOT_OK;
                 }
             }
 
@@ -280,7 +276,7 @@ namespace Custom.CeFCom
 
             this.OpenBaseOperation();
 
-            var exitValue = 201;
+            var exitValue = (int)ErrorListEnum.OPERATION_NOT_OK;
 
             this.CheckForPortInstance();
 
@@ -289,21 +285,21 @@ namespace Custom.CeFCom
 
             if (SerialPortIsOpened)
             {
-                exitValue = 101;
+                exitValue = (int)ErrorListEnum.SERIAL_PORT_ALREADY_OPENED;
             }
             else if (USBPortIsOpened)
             {
-                exitValue = 103;
+                exitValue = (int)ErrorListEnum.USB_PORT_ALREADY_OPENED;
             }
             else
             {
                 if (_ethPort.Connect())
                 {
-                    exitValue = 0;
+                    exitValue = (int)ErrorListEnum.OPERATION_OK;
                 }
                 else
                 {
-                    exitValue = 201;
+                    exitValue = (int)ErrorListEnum.OPERATION_NOT_OK;
                 }
             }
 
@@ -323,27 +319,27 @@ namespace Custom.CeFCom
 
             this.OpenBaseOperation();
 
-            var exitValue = 201;
+            var exitValue = (int)ErrorListEnum.OPERATION_NOT_OK;
 
             this.CheckForPortInstance();
 
             if (SerialPortIsOpened)
             {
-                exitValue = 101;
+                exitValue = (int)ErrorListEnum.SERIAL_PORT_ALREADY_OPENED;
             }
             else if (EthernetPortIsOpened)
             {
-                exitValue = 102;
+                exitValue = (int)ErrorListEnum.ETH_PORT_ALREADY_OPENED;
             }
             else
             {
                 if (_usbPort.OpenDevice(deviceLabel) == 0)
                 {
-                    exitValue = 0;
+                    exitValue = (int)ErrorListEnum.OPERATION_OK;
                 }
                 else
                 {
-                    exitValue = 201;
+                    exitValue = (int)ErrorListEnum.OPERATION_NOT_OK;
                 }
             }
 
@@ -360,23 +356,23 @@ namespace Custom.CeFCom
         {
             AppLog.LogMessageOnFile("CEFClose()");
 
-            var exitValue = 201;
+            var exitValue = (int)ErrorListEnum.OPERATION_NOT_OK;
 
             if (SerialPortIsOpened && _serialPort.ClosePort())
             {
-                exitValue = 0;
+                exitValue = (int)ErrorListEnum.OPERATION_OK;
             }
             else if (EthernetPortIsOpened && _ethPort.CloseConnection())
             {
-                exitValue = 0;
+                exitValue = (int)ErrorListEnum.OPERATION_OK;
             }
             else if (USBPortIsOpened && _usbPort.CloseConnection())
             {
-                exitValue = 0;
+                exitValue = (int)ErrorListEnum.OPERATION_OK;
             }
             else
             {
-                exitValue = 201;
+                exitValue = (int)ErrorListEnum.OPERATION_NOT_OK;
             }
 
             AppLog.LogMessageOnFile(String.Format("CEFClose exit with value {0}", exitValue));
@@ -393,7 +389,7 @@ namespace Custom.CeFCom
         {
             AppLog.LogMessageOnFile(String.Format("CEFWrite(command {0})", command));
 
-            var exitValue = 201;
+            var exitValue = (int)ErrorListEnum.OPERATION_NOT_OK;
 
             bool operationResult = false;
 
@@ -413,7 +409,7 @@ namespace Custom.CeFCom
             }
             else
             {
-                exitValue = 106;
+                exitValue = (int)ErrorListEnum.PORT_NOT_OPENED;
 
                 AppLog.LogMessageOnFile(String.Format("CEFWrite exit with value {0}", exitValue));
 
@@ -422,11 +418,11 @@ namespace Custom.CeFCom
 
             if (operationResult)
             {
-                exitValue = 0;
+                exitValue = (int)ErrorListEnum.OPERATION_OK;
             }
             else
             {
-                exitValue = 201;
+                exitValue = (int)ErrorListEnum.OPERATION_NOT_OK;
             }
 
             AppLog.LogMessageOnFile(String.Format("CEFWrite exit with value {0}", exitValue));
@@ -447,7 +443,7 @@ namespace Custom.CeFCom
             StringBuilder descResponse = new StringBuilder();
             commandResponse = String.Empty;
             Byte[] response;
-            var exitValue = 201;
+            var exitValue = (int)ErrorListEnum.OPERATION_NOT_OK;
 
             try
             {
@@ -467,7 +463,7 @@ namespace Custom.CeFCom
                 {
                     response = null;
                     commandResponse = String.Empty;
-                    exitValue = 106;
+                    exitValue = (int)ErrorListEnum.PORT_NOT_OPENED;
 
                     AppLog.LogMessageOnFile(String.Format("CEFRead returned {0} and exit with value {1}", commandResponse, exitValue));
 
@@ -478,7 +474,7 @@ namespace Custom.CeFCom
             {
                 response = null;
                 commandResponse = String.Empty;
-                exitValue = 203;
+                exitValue = (int)ErrorListEnum.TIMEOUT;
 
                 AppLog.LogMessageOnFile(e);
                 AppLog.LogMessageOnFile("CEFRead returned TimeoutException");
@@ -489,7 +485,7 @@ namespace Custom.CeFCom
             {
                 response = null;
                 commandResponse = String.Empty;
-                exitValue = 201;
+                exitValue = (int)ErrorListEnum.OPERATION_NOT_OK;
 
                 AppLog.LogMessageOnFile(e);
                 AppLog.LogMessageOnFile(String.Format("CEFRead returned {0} and exit with value {1}", commandResponse, exitValue));
@@ -516,7 +512,7 @@ namespace Custom.CeFCom
             }
 
             commandResponse = descResponse.ToString();
-            exitValue = 0;
+            exitValue = (int)ErrorListEnum.OPERATION_OK;
 
             AppLog.LogMessageOnFile(String.Format("CEFRead returned {0} and exit with value {1}", commandResponse, exitValue));
 

@@ -204,7 +204,7 @@ namespace Custom.CeFCom
 
                 responseBuffer.Add(Convert.ToByte(data));
 
-                if (data == 0x06)
+                if (data == CodesCP852.ACK)
                 {
                     ack = true;
                 }
@@ -235,7 +235,7 @@ namespace Custom.CeFCom
 
                         responseBuffer.Add(Convert.ToByte(dataResponse));
 
-                        if (dataResponse == 3)  // chr(3) = ETX
+                        if (dataResponse == CodesCP852.ETX)
                             endRead = true;
                     }
                 }

@@ -277,7 +277,6 @@ namespace Custom.CeFCom
             bool validResponse = false;
 
             List<byte> buffer = new List<byte>();
-            byte[] msg = null;
             ProtocolCommand protCommand = ProtocolCommandList.GetPotocolCommand(command);
 
             int timeout = MINIMUM_TIMEOUT;
@@ -288,7 +287,6 @@ namespace Custom.CeFCom
                 timeout = Math.Max(MINIMUM_TIMEOUT, protCommand.Timeout * 1000);
 
                 supportsTimeoutAnswer = protCommand.ResponseOnTimeout;
-                int responseLength = protCommand.ResponseLength;
             }
 
             DateTime startReadTime = DateTime.Now;
@@ -408,9 +406,7 @@ namespace Custom.CeFCom
                 }
             }
 
-            msg = buffer.ToArray();
-
-            return msg;
+            return buffer.ToArray();
         }
         #endregion
     }

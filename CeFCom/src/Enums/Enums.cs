@@ -19,28 +19,22 @@ namespace Custom.CeFCom.Enums
     }
 
     /// <summary>
-    /// The list of availevable communication types
+    /// Communication types
     /// </summary>
-    namespace Custom.CeFCom.Enums
+    public enum ComunicationTypeEnum
     {
         /// <summary>
-        /// Communication types
+        /// Serial communication
         /// </summary>
-        public enum ComunicationTypeEnum
-        {
-            /// <summary>
-            /// Serial communication
-            /// </summary>
-            RS232 = 0,
-            /// <summary>
-            /// Ethernet communication
-            /// </summary>
-            Ethernet = 1,
-            /// <summary>
-            /// USB communication
-            /// </summary>
-            USB=2
-        }
+        RS232 = 0,
+        /// <summary>
+        /// Ethernet communication
+        /// </summary>
+        Ethernet = 1,
+        /// <summary>
+        /// USB communication
+        /// </summary>
+        USB=2
     }
 
     /// <summary>

@@ -135,11 +135,11 @@ namespace Custom.FPManager
 
                 writer.WriteStartElement("ParamsVal");
                 writer.WriteElementString("extPort", para.getPort() ?? "");
-                writer.WriteElementString("extBaudRate", para.getBaudRate().ToString() ?? "");
-                writer.WriteElementString("extParity", para.getParity().ToString() ?? "");
-                writer.WriteElementString("extStopBits", para.getStopBits().ToString() ?? "");
-                writer.WriteElementString("extDataBits", para.getDataBits().ToString() ?? "");
-                writer.WriteElementString("extHandShake",para.getHandshake().ToString() ?? "");
+                writer.WriteElementString("extBaudRate", para.getBaudRate().ToString());
+                writer.WriteElementString("extParity", para.getParity().ToString());
+                writer.WriteElementString("extStopBits", para.getStopBits().ToString());
+                writer.WriteElementString("extDataBits", para.getDataBits().ToString());
+                writer.WriteElementString("extHandShake",para.getHandshake().ToString());
                 writer.WriteEndElement();
 
                 writer.WriteEndElement();

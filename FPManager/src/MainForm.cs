@@ -110,7 +110,7 @@ namespace Custom.FPManager {
         }
 
         private void aboutToolStripMenuItem1_Click( object sender, EventArgs e ) {
-            Custom.FPManager.AboutBox about = new Custom.FPManager.AboutBox();
+            AboutBox about = new AboutBox();
             about.ShowDialog();
         }
 
@@ -131,9 +131,7 @@ namespace Custom.FPManager {
             if ( !String.IsNullOrEmpty( this.textBoxCommandIN.Text ) && this.textBoxCommandIN.Text.Length >= 4 ) {
                 string command = this.textBoxCommandIN.Text.Substring( 0, 4 );
                 string respData = String.Empty;
-                int errCode = Int32.MinValue;
-
-                errCode = CeFComWrapper.Instance.Open( this.rs232Params.BaudRate, this.rs232Params.DataBits,
+                int errCode = CeFComWrapper.Instance.Open( this.rs232Params.BaudRate, this.rs232Params.DataBits,
                     this.rs232Params.StopBits, this.rs232Params.Parity, this.comboBoxSerial.Text,
                     this.rs232Params.HandshakeProp, this.rs232Params.Dtr, this.rs232Params.Rts );
 
@@ -147,7 +145,7 @@ namespace Custom.FPManager {
                 }
 
             } else {
-                MBox.ShowD( "FP Manager", Re6Cache.Current.GetTextElement( "command_inv" ), String.Empty, "Ok", Resources.err );
+                MBox.ShowD( Utility.APP_TITLE, Re6Cache.Current.GetTextElement( "command_inv" ), String.Empty, "Ok", Resources.err );
             }
         }
 
@@ -165,28 +163,28 @@ namespace Custom.FPManager {
         }
 
         private void buttonDate_Click( object sender, EventArgs e ) {
-            SingleDateSet dateS = new SingleDateSet( this.rs232Params, this.comboBoxSerial.Text, 0 );
+            SingleDateSet dateS = new SingleDateSet( this.rs232Params, this.comboBoxSerial.Text, Utility.TYPE_SINGLEDATE_COMPLETE );
             dateS.ShowDialog();
         }
 
         private void buttonPeriodicCheck_Click( object sender, EventArgs e ) {
-            SingleDateSet dateS = new SingleDateSet( this.rs232Params, this.comboBoxSerial.Text, 1 );
+            SingleDateSet dateS = new SingleDateSet( this.rs232Params, this.comboBoxSerial.Text, Utility.TYPE_SINGLEDATE_ONLY_MY );
             dateS.ShowDialog();
         }
 
         private void buttonFiscalClosing_Click( object sender, EventArgs e ) {
-            Utility.sendCommandDirectByCombo( "2002", this.rs232Params, this.comboBoxSerial, true );
+            Utility.sendCommandDirectByCombo( Utility.FISCAL_CLOSING_CODE, this.rs232Params, this.comboBoxSerial, true );
         }
 
         private void buttonFiscalize_Click( object sender, EventArgs e ) {
-            Utility.sendCommandDirectByCombo( "2005", this.rs232Params, this.comboBoxSerial, true );
+            Utility.sendCommandDirectByCombo( Utility.FISCALIZE_CODE, this.rs232Params, this.comboBoxSerial, true );
         }
 
         private void buttonPrintTicket_Click( object sender, EventArgs e ) {
-            Utility.sendCommandDirectByCombo( "3001110PLU      1000000100", this.rs232Params, this.comboBoxSerial, false );
-            Utility.sendCommandDirectByCombo( "300410Cash      000000100", this.rs232Params, this.comboBoxSerial, false );
-            Utility.sendCommandDirectByCombo( "3011", this.rs232Params, this.comboBoxSerial, false );
-            Utility.sendCommandDirectByCombo( "3013", this.rs232Params, this.comboBoxSerial, true );
+            Utility.sendCommandDirectByCombo( Utility.PRINT_REC_ITEM, this.rs232Params, this.comboBoxSerial, false );
+            Utility.sendCommandDirectByCombo( Utility.PRINT_REC_TOTAL, this.rs232Params, this.comboBoxSerial, false );
+            Utility.sendCommandDirectByCombo( Utility.CLOSE_FISCAL_TICKET, this.rs232Params, this.comboBoxSerial, false );
+            Utility.sendCommandDirectByCombo( Utility.CUT_FISCAL_TICKET, this.rs232Params, this.comboBoxSerial, true );
         }
 
         private void buttonHeading_Click( object sender, EventArgs e ) {
@@ -196,17 +194,17 @@ namespace Custom.FPManager {
         }
 
         private void buttonChangeDGFE_Click( object sender, EventArgs e ) {
-            Utility.sendCommandDirectByCombo( "8007", this.rs232Params, this.comboBoxSerial, true );
+            Utility.sendCommandDirectByCombo( Utility.CHANGE_DGFE_CODE, this.rs232Params, this.comboBoxSerial, true );
         }
 
         private void buttonEJSend_Click( object sender, EventArgs e ) {
             string day = Utility.fixStringTo2( this.dateTimePickerDateEJ.Value.Day.ToString() );
             string month = Utility.fixStringTo2( this.dateTimePickerDateEJ.Value.Month.ToString() );
             string year = Utility.fixStringTo2( this.dateTimePickerDateEJ.Value.Year.ToString() );
-            string nsi = Utility.fixNumberNS( this.textBoxNSI.Text.ToString() );
-            string nsf = Utility.fixNumberNS( this.textBoxNSF.Text.ToString() );
+            string nsi = Utility.fixNumberNS( this.textBoxNSI.Text );
+            string nsf = Utility.fixNumberNS( this.textBoxNSF.Text );
 
-            Utility.sendCommandDirectByCombo( "8002" + day + month + year + nsi + nsf + "0", this.rs232Params, this.comboBoxSerial, true );
+            Utility.sendCommandDirectByCombo( Utility.EJ_READING_CODE + day + month + year + nsi + nsf + "0", this.rs232Params, this.comboBoxSerial, true );
         }
 
         private void checkBoxFilterByDate_CheckedChanged( object sender, EventArgs e ) {
@@ -257,10 +255,10 @@ namespace Custom.FPManager {
 
         private void buttonMFReading_Click( object sender, EventArgs e ) {
             if ( this.mode_filter ) {
-                string nsi = Utility.fixNumberNS( this.textBoxStartNS3.Text.ToString() );
-                string nsf = Utility.fixNumberNS( this.textBoxEndNS3.Text.ToString() );
+                string nsi = Utility.fixNumberNS( this.textBoxStartNS3.Text );
+                string nsf = Utility.fixNumberNS( this.textBoxEndNS3.Text );
 
-                Utility.sendCommandDirectByCombo( "5001" + nsi + nsf, this.rs232Params, this.comboBoxSerial, true );
+                Utility.sendCommandDirectByCombo( Utility.MJ_READING_BYNS_CODE + nsi + nsf, this.rs232Params, this.comboBoxSerial, true );
 
             } else {
                 string startDay = Utility.fixStringTo2( this.dateTimePickerStartDate.Value.Day.ToString() );
@@ -270,7 +268,7 @@ namespace Custom.FPManager {
                 string endMonth = Utility.fixStringTo2( this.dateTimePickerEndDate.Value.Month.ToString() );
                 string endYear = Utility.fixStringTo2( this.dateTimePickerEndDate.Value.Year.ToString() );
 
-                Utility.sendCommandDirectByCombo( "5002" + startDay + startMonth + startYear + endDay + endMonth + endYear, this.rs232Params, this.comboBoxSerial, true );
+                Utility.sendCommandDirectByCombo( Utility.MJ_READING_BYDATE_CODE + startDay + startMonth + startYear + endDay + endMonth + endYear, this.rs232Params, this.comboBoxSerial, true );
             }
         }
 
@@ -278,18 +276,18 @@ namespace Custom.FPManager {
             string day = Utility.fixStringTo2( this.dateTimePickerDateEJ.Value.Day.ToString() );
             string month = Utility.fixStringTo2( this.dateTimePickerDateEJ.Value.Month.ToString() );
             string year = Utility.fixStringTo2( this.dateTimePickerDateEJ.Value.Year.ToString() );
-            string nsi = Utility.fixNumberNS( this.textBoxNSI.Text.ToString() );
-            string nsf = Utility.fixNumberNS( this.textBoxNSF.Text.ToString() );
+            string nsi = Utility.fixNumberNS( this.textBoxNSI.Text );
+            string nsf = Utility.fixNumberNS( this.textBoxNSF.Text );
 
-            Utility.sendCommandDirectByCombo( "8002" + day + month + year + nsi + nsf + "0", this.rs232Params, this.comboBoxSerial, true );
+            Utility.sendCommandDirectByCombo( Utility.EJ_READING_CODE + day + month + year + nsi + nsf + "0", this.rs232Params, this.comboBoxSerial, true );
         }
 
         private void buttonStopEJ_Click( object sender, EventArgs e ) {
-            Utility.sendCommandDirectByCombo( "5005", this.rs232Params, this.comboBoxSerial, true );
+            Utility.sendCommandDirectByCombo( Utility.MJ_READING_STOP_CODE, this.rs232Params, this.comboBoxSerial, true );
         }
 
         private void buttonStopMJ_Click( object sender, EventArgs e ) {
-            Utility.sendCommandDirectByCombo( "5005", this.rs232Params, this.comboBoxSerial, true );
+            Utility.sendCommandDirectByCombo( Utility.MJ_READING_STOP_CODE, this.rs232Params, this.comboBoxSerial, true );
         }
 
         private void buttonStartConn_Click( object sender, EventArgs e ) {
@@ -300,7 +298,7 @@ namespace Custom.FPManager {
                 int resultEx = this.extPort.OpenSerial( this.extParams.getPort(), this.extParams.getBaudRate(), this.extParams.getParity(),
                     this.extParams.getDataBits(), this.extParams.getStopBits(), this.extParams.getHandshake() );
 
-                int resultIN = this.intPort.OpenSerial( this.comboBoxSerial.Text.ToString(), this.rs232Params.BaudRate,
+                int resultIN = this.intPort.OpenSerial( this.comboBoxSerial.Text, this.rs232Params.BaudRate,
                    Utility.parityToInt( this.rs232Params.Parity ), this.rs232Params.DataBits,
                    Utility.stopBitsToInt( this.rs232Params.StopBits ), Utility.handShakeToInt( this.rs232Params.HandshakeProp ) );
 
@@ -327,7 +325,7 @@ namespace Custom.FPManager {
                     threadRD.Start();
 
                 } else {
-                    MBox.ShowD( "FP Manager", Re6Cache.Current.GetTextElement( "errorOpenPort" ) + resultEx.ToString() + ", " + resultIN.ToString(), "", "Ok", Resources.err );
+                    MBox.ShowD( Utility.APP_TITLE, Re6Cache.Current.GetTextElement( "errorOpenPort" ) + resultEx.ToString() + ", " + resultIN.ToString(), "", "Ok", Resources.err );
                     AppLog.LogMessageOnFile( Re6Cache.Current.GetTextElement( "errorOpenPort" ) + resultEx.ToString() + ", " + resultIN.ToString() );
 
                     this.extPort.Close();
@@ -338,7 +336,7 @@ namespace Custom.FPManager {
 
         public void threadFunction() {
             try {
-                MBox.ShowD( "FP Manager", Re6Cache.Current.GetTextElement( "startThreadRedirect" ), "", "Ok", Resources.info );
+                MBox.ShowD( Utility.APP_TITLE, Re6Cache.Current.GetTextElement( "startThreadRedirect" ), "", "Ok", Resources.info );
 
                 int errorCode = 0;
 
@@ -371,7 +369,7 @@ namespace Custom.FPManager {
                     }
                 }
             } catch ( Exception ex ) {
-                MBox.ShowD( "FP Manager", Re6Cache.Current.GetTextElement( "errorThreadRead" ), "", "Ok", Resources.err );
+                MBox.ShowD( Utility.APP_TITLE, Re6Cache.Current.GetTextElement( "errorThreadRead" ), "", "Ok", Resources.err );
                 this.textBoxCmdIN.Text = "";
                 this.textBoxCmdOUT.Text = "";
                 this.progressBarConnectionOpen.Visible = false;
@@ -437,7 +435,7 @@ namespace Custom.FPManager {
             }
 
             if ( CloseStatus ) {
-                MBox.ShowD( "FP Manager", Re6Cache.Current.GetTextElement( "closePort" ), "", "Ok", Resources.info );
+                MBox.ShowD( Utility.APP_TITLE, Re6Cache.Current.GetTextElement( "closePort" ), "", "Ok", Resources.info );
             }
 
         }
@@ -481,7 +479,7 @@ namespace Custom.FPManager {
                 int startZ = 1;
                 Int32.TryParse( this.maskedBoxEJRStartZ.Text.Replace( this.maskedBoxEJRStartZ.PromptChar, '0' ).Trim(), out startZ );
                 int endZ = 1;
-                Int32.TryParse( this.maskedBoxEJREndZ.Text.Replace( this.maskedBoxEJRStartZ.PromptChar, '0' ).Trim(), out endZ );
+                Int32.TryParse( this.maskedBoxEJREndZ.Text.Replace( this.maskedBoxEJREndZ.PromptChar, '0' ).Trim(), out endZ );
 
                 string portName = this.comboBoxSerial.Text;
 
@@ -575,9 +573,9 @@ namespace Custom.FPManager {
         }
 
         private void checkBoxEJR_CheckedChanged( object sender, EventArgs e ) {
-            if ( sender == (object)this.checkBoxEJRDate ) {
+            if ( sender == this.checkBoxEJRDate ) {
                 this.checkBoxEJRZ.Checked = !this.checkBoxEJRDate.Checked;
-            } else if ( sender == (object)this.checkBoxEJRZ ) {
+            } else if ( sender == this.checkBoxEJRZ ) {
                 this.checkBoxEJRDate.Checked = !this.checkBoxEJRZ.Checked;
             }
 

@@ -19,17 +19,17 @@ namespace Custom.FPManager
         private void buttonSingleString_Click(object sender, EventArgs e)
         {
             string[] write = new string[6] {
-                textBoxRow1.Text.ToString(),
-                textBoxRow2.Text.ToString(),
-                textBoxRow3.Text.ToString(),
-                textBoxRow4.Text.ToString(),
-                textBoxRow5.Text.ToString(),
-                textBoxRow6.Text.ToString()
+                textBoxRow1.Text,
+                textBoxRow2.Text,
+                textBoxRow3.Text,
+                textBoxRow4.Text,
+                textBoxRow5.Text,
+                textBoxRow6.Text
             };
             string response = string.Empty;
             for (int i = 0; i < write.Length; i++)
             {
-                response = response + Utility.sendCommandDirectWD("6302" + (i + 1) + "1" + Utility.fixStringTo2(write[i].Length + "") + write[i], param, port);
+                response = response + Utility.sendCommandDirectWD(Utility.SET_HEADING_CODE + (i + 1) + "1" + Utility.fixStringTo2(write[i].Length + "") + write[i], param, port);
                 if (response.ToLower().Contains("err"))
                 {
                     break;
@@ -41,32 +41,32 @@ namespace Custom.FPManager
 
         private void buttonWriteRow1_Click(object sender, EventArgs e)
         {
-            Utility.sendWriteSingleLine(textBoxRow1.Text.ToString(), "1", param, port);
+            Utility.sendWriteSingleLine(textBoxRow1.Text, "1", param, port);
         }
 
         private void buttonWriteRow2_Click(object sender, EventArgs e)
         {
-            Utility.sendWriteSingleLine(textBoxRow2.Text.ToString(), "2", param, port);
+            Utility.sendWriteSingleLine(textBoxRow2.Text, "2", param, port);
         }
 
         private void buttonWriteRow3_Click(object sender, EventArgs e)
         {
-            Utility.sendWriteSingleLine(textBoxRow3.Text.ToString(), "3", param, port);
+            Utility.sendWriteSingleLine(textBoxRow3.Text, "3", param, port);
         }
 
         private void buttonWriteRow4_Click(object sender, EventArgs e)
         {
-            Utility.sendWriteSingleLine(textBoxRow4.Text.ToString(), "4", param, port);
+            Utility.sendWriteSingleLine(textBoxRow4.Text, "4", param, port);
         }
 
         private void buttonWriteRow5_Click(object sender, EventArgs e)
         {
-            Utility.sendWriteSingleLine(textBoxRow5.Text.ToString(), "5", param, port);
+            Utility.sendWriteSingleLine(textBoxRow5.Text, "5", param, port);
         }
 
         private void buttonWriteRow6_Click(object sender, EventArgs e)
         {
-            Utility.sendWriteSingleLine(textBoxRow6.Text.ToString(), "6", param, port);
+            Utility.sendWriteSingleLine(textBoxRow6.Text, "6", param, port);
         }
 
         private void buttonSingleStringRead_Click(object sender, EventArgs e)

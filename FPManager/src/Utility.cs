@@ -85,10 +85,10 @@ namespace Custom.FPManager
             catch (Exception)
             {
                 prm.BaudRate = 57600;
-                prm.Parity = (Parity)Enum.Parse(typeof(Parity), "None");
-                prm.StopBits = (StopBits)Enum.Parse(typeof(StopBits), "One");
+                prm.Parity = Parity.None;
+                prm.StopBits = StopBits.One;
                 prm.DataBits = 8;
-                prm.HandshakeProp = (Handshake)Enum.Parse(typeof(Handshake), "RequestToSend");
+                prm.HandshakeProp = Handshake.RequestToSend;
                 prm.Dtr = false;
                 prm.Rts = false;
                 saveOnXml(prm, "Custom", "");
@@ -161,11 +161,10 @@ namespace Custom.FPManager
         //aggiorna le impostazioni di comunicazione della porta seriale
         public static void updateParam(String val, String nodex)
         {
-            String valx = val;
             XmlDocument doc = new XmlDocument();
             doc.Load(CONFIGURATOR_BASE_PATH + ConfigurationManager.AppSettings["pathXml"]);
             XmlNode nodo = doc.SelectSingleNode("ParamsVals/ParamsVal/" + nodex);
-            nodo.InnerText = valx;
+            nodo.InnerText = val;
             doc.Save(CONFIGURATOR_BASE_PATH + ConfigurationManager.AppSettings["pathXml"]);
         }
 
@@ -373,7 +372,7 @@ namespace Custom.FPManager
          * 
         */
 
-        /* E]   EJ Z to Z note: reads every EJ line between the two Z numbers and returns them.
+        /* EJ Z to Z: reads every EJ line between the two Z numbers and returns them.
          *      if a command goes in error, all the EJ command part stops and we tell the user there is an error.
          * */
         //walks commands 8006 and 8004, then return the history back as a string array
@@ -491,7 +490,7 @@ namespace Custom.FPManager
 
 
 
-        /* E2] EJ Date To Date
+        /* EJ Date To Date
          * note: reads every EJ line between the Z numbers found for the two dates and returns them.
          *      if a command goes in error, all the EJ command part stops and we tell the user there is an error.
          */
@@ -843,8 +842,7 @@ namespace Custom.FPManager
         //invia comandi su una unica linea indicata nel parametro
         public static void sendWriteSingleLine(String data, String index, SerialPortParams param, String port)
         {
-            String response = String.Empty;
-            response = sendCommandDirectWD(SET_HEADING_CODE + index + "1" + fixStringTo2("" + data.Length) + data, param, port);
+            String response = sendCommandDirectWD(SET_HEADING_CODE + index + "1" + fixStringTo2("" + data.Length) + data, param, port);
             Error.decodeError(response, param, port, true);
         }
 

@@ -166,7 +166,6 @@ namespace Custom.CeFCom
 
         private byte[] CreateMessageBuffer(String counter, String message)
         {
-            String msgBuffer = String.Empty;
             Char STX = Convert.ToChar(2);
             Char ETX = Convert.ToChar(3);
             Char ASCII_ZERO = Convert.ToChar(48);
@@ -175,29 +174,24 @@ namespace Custom.CeFCom
 
             int byteSum = 0;
 
-            Char[] countBuffer = counter.ToString().ToCharArray();
+            Char[] countBuffer = counter.ToCharArray();
             Char[] messageBuffer = message.ToCharArray();
 
             byteSum += Convert.ToInt32(ASCII_ZERO);
 
-            int aux;
-
             for (int i = 0; i < countBuffer.Length; i++)
             {
-                aux = Convert.ToInt32(countBuffer[i]);
-                byteSum += aux;
+                byteSum += Convert.ToInt32(countBuffer[i]);
             }
 
             for (int i = 0; i < messageBuffer.Length; i++)
             {
-                aux = CustomEncoding.GetByteFromChar(messageBuffer[i]);
-
-                byteSum += aux;
+                byteSum += CustomEncoding.GetByteFromChar(messageBuffer[i]);
             }
 
             byteSum = byteSum % 100;
 
-            msgBuffer = String.Format("{0}{1}{2}{3}{4}{5}", STX, counter, ASCII_ZERO, message, byteSum.ToString().PadLeft(2, '0'), ETX);
+            String msgBuffer = String.Format("{0}{1}{2}{3}{4}{5}", STX, counter, ASCII_ZERO, message, byteSum.ToString().PadLeft(2, '0'), ETX);
 
             return CustomEncoding.GetBytesFromString(msgBuffer);
         }

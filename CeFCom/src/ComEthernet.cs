@@ -244,18 +244,18 @@ namespace Custom.CeFCom
             }
             else if (prot == ProtocolTypeEnum.CustomDLL)
             {
-                int aux = 0;
+                int length = 0;
                 int notDataAcumulator = 0;
                 if (ack && protCommand != null)
                 {
-                    while (aux < protCommand.ResponseLength && DateTime.Now.Subtract(startTime).TotalMilliseconds < timeout)
+                    while (length < protCommand.ResponseLength && DateTime.Now.Subtract(startTime).TotalMilliseconds < timeout)
                     {
                         if (netStream.DataAvailable)
                         {
                             notDataAcumulator = 0;
                             short dataResponse = (short)netStream.ReadByte();
 
-                            aux++;
+                            length++;
 
                             responseBuffer.Add(Convert.ToByte(dataResponse));
                         }
@@ -283,14 +283,14 @@ namespace Custom.CeFCom
                 }
                 else if (ack == false)
                 {
-                    while (aux < 5 && DateTime.Now.Subtract(startTime).TotalMilliseconds < timeout)
+                    while (length < 5 && DateTime.Now.Subtract(startTime).TotalMilliseconds < timeout)
                     {
                         if (netStream.DataAvailable)
                         {
                             notDataAcumulator = 0;
                             short dataResponse = (short)netStream.ReadByte();
 
-                            aux++;
+                            length++;
 
                             responseBuffer.Add(Convert.ToByte(dataResponse));
                         }

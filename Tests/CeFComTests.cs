@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using Custom.CeFCom;
 using Custom.CeFCom.Enums;
@@ -71,6 +73,20 @@ namespace Security.Tests
             Assert.Equal(0, com.CEFOpenEthUnSafe("127.0.0.1", fixture.Printer.Port));
             Assert.Matches("^[01]{3}00$", Send(com, "1109"));
             Assert.Equal(0, com.CEFClose());
+
+            // opened again, it closes the socket of the earlier connection
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            Assert.Equal(0, com.CEFOpenEthUnSafe("127.0.0.1", port));
+            using (TcpClient earlier = listener.AcceptTcpClient())
+            {
+                Assert.Equal(0, com.CEFOpenEthUnSafe("127.0.0.1", port));
+                earlier.ReceiveTimeout = 2000;
+                Assert.Equal(-1, earlier.GetStream().ReadByte());
+            }
+            Assert.Equal(0, com.CEFClose());
+            listener.Stop();
         }
 
         [Fact]

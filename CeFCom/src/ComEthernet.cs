@@ -88,13 +88,16 @@ namespace Custom.CeFCom
         internal Boolean Connect()
         {
             Boolean result = false;
+            if (clientSocket != null)
+                clientSocket.Close();
             clientSocket = new System.Net.Sockets.TcpClient();
 
             try
             {
                 IPAddress ip = IPAddress.Parse(_ipAdress);
-                Ping ping = new Ping();
-                PingReply pingReply = ping.Send(ip);
+                PingReply pingReply;
+                using (Ping ping = new Ping())
+                    pingReply = ping.Send(ip);
 
                 if (pingReply.Status == IPStatus.Success)
                 {
@@ -133,8 +136,7 @@ namespace Custom.CeFCom
 
             try
             {
-                if (clientSocket.Connected)
-                    clientSocket.Close();
+                clientSocket.Close();
 
                 result = true;
 

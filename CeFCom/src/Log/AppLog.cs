@@ -57,9 +57,10 @@ namespace Custom.CeFCom.Log
 						folderInfo.Create();
 						}
 
-					var sw = new StreamWriter(LogPath + LOG_FILENAME, true);
-					sw.Write(message);
-					sw.Close();
+					using (var sw = new StreamWriter(LogPath + LOG_FILENAME, true))
+						{
+						sw.Write(message);
+						}
 					}
 				catch (IOException)
 					{

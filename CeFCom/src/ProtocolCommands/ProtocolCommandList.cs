@@ -217,10 +217,10 @@ namespace Custom.CeFCom.ProtocolCommands
 				{
 				if (!(buffer.StartsWith("//")) && (buffer.Length >= 4))
 					{
-					item = new ProtocolCommand();
 					Regex rx = new Regex(@"^[0-9]+$");
 					if (rx.IsMatch(buffer.Substring(0, 4)))
 						{
+						item = new ProtocolCommand();
 						item.Command = buffer.Substring(0, 4);
 						buffer = buffer.Substring(4);
 						buffer = buffer.Trim(' ', '\t');

@@ -112,6 +112,21 @@ namespace Security.Tests
                 Assert.Equal(PrinterFixture.SerialPort, Ui.Field<ComboBox>(reopened, "comboBoxSerial").SelectedItem);
                 reopened.Close();
             });
+
+            // an external port settings file that can't be read is left as it is, not replaced with the defaults
+            string file = Utility.CONFIGURATOR_BASE_PATH + "extParams.xml";
+            string kept = File.ReadAllText(file);
+            try
+            {
+                File.WriteAllText(file, "<ParamsVals><ParamsVal><extPort>/dev/ttyS42");
+                MainForm reopenedOnce = this.Open("CustomDLL");
+                ui.Run(() => reopenedOnce.Close());
+                Assert.Equal("<ParamsVals><ParamsVal><extPort>/dev/ttyS42", File.ReadAllText(file));
+            }
+            finally
+            {
+                File.WriteAllText(file, kept);
+            }
         }
 
         [Fact]

@@ -99,7 +99,8 @@ namespace Custom.FPManager
                 param.setStopBits(0);
                 param.setDataBits(7);
                 param.setHandshake(0);
-                setXmlParam(param);
+                if (!File.Exists(Utility.CONFIGURATOR_BASE_PATH + ConfigurationManager.AppSettings["extPathXml"]))
+                    setXmlParam(param);
                 return param;
 
             }

@@ -26,6 +26,7 @@ namespace Custom.FPManager.Multilang
             rec.Height = rec.Height - 4;
             brush = new SolidBrush(Color.FromArgb(29, 113, 184));
             e.Graphics.FillRectangle(brush, 2, 2, rec.Width, rec.Height);
+            brush.Dispose();
         }
     }
 }

@@ -81,6 +81,7 @@ namespace Custom.FPManager.Multilang
             culture = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
             Process currentProcess = Process.GetCurrentProcess();
             string path = Path.GetDirectoryName(currentProcess.MainModule.FileName);
+            currentProcess.Dispose();
             string fileName = "";
 
             fileName = path + "\\" + String.Format("{0}.re6.{1}.xml", name, culture);
@@ -119,11 +120,11 @@ namespace Custom.FPManager.Multilang
                 }
                 catch (XmlException ex)
                 {
-                    Trace.TraceError(MODULE_NAME, ex);
+                    Trace.TraceError("{0}: {1}", MODULE_NAME, ex);
                 }
                 catch (Exception ex)
                 {
-                    Trace.TraceError(MODULE_NAME, ex);
+                    Trace.TraceError("{0}: {1}", MODULE_NAME, ex);
                 }
             }
         }
@@ -314,7 +315,8 @@ namespace Custom.FPManager.Multilang
             }
             catch (Exception ex)
             {
-                Trace.TraceError(MODULE_NAME, ex);
+                Trace.TraceError("{0}: {1}", MODULE_NAME, ex);
+                throw;
             }
             finally
             {
